@@ -1,0 +1,100 @@
+using UnityEngine;
+using System.Collections;
+using UnityScript.Lang;
+
+[System.Serializable]
+public class squre : MonoBehaviour
+{
+  public GameObject square;
+  public string lastKey;
+  public string currKey;
+  public float goalTime = Time.time;
+  public float speed = 0.25f;
+  public Array array = new Array();
+  public virtual void Start ()
+  {
+  	currKey = "start";
+  }
+  
+  public virtual void Update (){
+
+	if (Input.GetKey ("up") && Time.time > goalTime) {
+	  	lastKey = "up";
+  	   	float b = transform.position.y + 1;
+  	   	var c= transform.position;
+  	   	c.y = b;
+		transform.position = c;
+  	   	goalTime = Time.time + 0.1f;
+  	   	
+  	} 
+  	else if (Input.GetKey ("down") && Time.time > goalTime) {
+	  	lastKey = "down";
+    	float b = transform.position.y - 1;
+    	var c= transform.position;
+  	   	c.y = b;
+		transform.position = c;
+		goalTime = Time.time + 0.1f;
+  	} 
+  	else if (Input.GetKey ("left") && Time.time > goalTime) {
+	  	lastKey = "left";
+  		float b = transform.position.x - 1;
+  		var c = transform.position;
+  		c.x = b;
+		transform.position = c;
+  	   	goalTime = Time.time + 0.1f;
+  	} 
+  	else if (Input.GetKey ("right") && Time.time > goalTime) {
+	  	lastKey = "right";
+  		float b = transform.position.x + 1;
+  		var c = transform.position;
+  		c.x = b;
+		transform.position = c;
+  	   	goalTime = Time.time + 0.1f;
+  	} 
+  	
+  	
+  	
+  	//turn corners
+  	
+  	if (lastKey != currKey) {
+  	  array.Push(transform.position);
+  	  print(array);
+  	 }
+  	
+     currKey = lastKey;
+  }
+  
+  
+  
+  public virtual System.Collections.IEnumerator MoveUp (){
+    print(Time.time);
+	yield return new WaitForSeconds(500000);
+	print(Time.time);
+	
+  }
+    public virtual void MoveDown (){ 
+   
+  }
+  public virtual void MoveLeft (){
+   
+  }
+  public virtual void MoveRight (){
+    
+  }
+  
+  // some collision code is here.
+  public virtual void OnTriggerEnter2D (Collider2D hit){
+    if (hit.gameObject.tag == "home"){
+    	print(array);
+  	array.length = 0;
+  	print(array);}
+  }
+  
+  
+  public virtual void turnCorners (){
+  	
+  }
+  
+  
+  
+}
