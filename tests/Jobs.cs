@@ -42,6 +42,16 @@ public class Jobs {
   }
 
   [Fact]
+  public void ChangeColorColoursOneTile () {
+    var board = Board();
+    board.changeColor(1, 2, Color.white);
+    foreach (var tile in board.cells) {
+      var color = tile.GetComponent<Renderer>().material.color;
+      Assert.Equal(tile == board.cells[2, 1], color == Color.white);
+    }
+  }
+
+  [Fact]
   public void GridPrintsItsCentre () {
     var bound = Make<Renderer>();
     bound.bounds.center = new(10, -10, 0);

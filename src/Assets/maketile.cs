@@ -31,7 +31,7 @@ public class maketile : MonoBehaviour
   }
   
   public virtual void changeColor (int row, int column, Color shade) {
-  	cells[row,column].GetComponent<Renderer>().material.color = shade;
+  	cells[column,row].GetComponent<Renderer>().material.color = shade;
   }
   
   public virtual void addCollider (GameObject tile) {
