@@ -8,12 +8,13 @@ public class squre : MonoBehaviour
   public GameObject square;
   public string lastKey;
   public string currKey;
-  public float goalTime = Time.time;
+  public float goalTime;
   public float speed = 0.25f;
   public Array array = new Array();
   public virtual void Start ()
   {
   	currKey = "start";
+  	goalTime = Time.time;
   }
   
   public virtual void Update (){
