@@ -11,15 +11,13 @@ public class maketile : MonoBehaviour
   public virtual void Start (){
   	cells = new GameObject[(int)columns,(int)rows];
   
-  	float i;
-  	for (i = 0; i < columns; i++) {
-  	  float j;
-  	  for(j = 0; j < rows; j++){
-      	cells[(int)i,(int)j] = Instantiate(prefab, new Vector3 (i+0.5f,-1*j+-0.5f,0), Quaternion.identity); //makes all the cells
+  	for (int i = 0; i < columns; i++) {
+  	  for(int j = 0; j < rows; j++){
+      	cells[i,j] = Instantiate(prefab, new Vector3 (i+0.5f,-1*j+-0.5f,0), Quaternion.identity); //makes all the cells
       
-      	cells[(int)i,(int)j].layer = 0; //sets the layer to the default layer
+      	cells[i,j].layer = 0; //sets the layer to the default layer
       
-      	addCollider(cells[(int)i,(int)j]); //calls addCollider on each cell
+      	addCollider(cells[i,j]); //calls addCollider on each cell
       }
     }
   }
