@@ -21,34 +21,30 @@ public class squre : MonoBehaviour
 
 	if (Input.GetKey ("up") && Time.time > goalTime) {
 	  	lastKey = "up";
-  	   	float b = transform.position.y + 1;
   	   	var c= transform.position;
-  	   	c.y = b;
+  	   	c.y += 1;
 		transform.position = c;
   	   	goalTime = Time.time + 0.1f;
   	   	
   	} 
   	else if (Input.GetKey ("down") && Time.time > goalTime) {
 	  	lastKey = "down";
-    	float b = transform.position.y - 1;
     	var c= transform.position;
-  	   	c.y = b;
+  	   	c.y -= 1;
 		transform.position = c;
 		goalTime = Time.time + 0.1f;
   	} 
   	else if (Input.GetKey ("left") && Time.time > goalTime) {
 	  	lastKey = "left";
-  		float b = transform.position.x - 1;
   		var c = transform.position;
-  		c.x = b;
+  		c.x -= 1;
 		transform.position = c;
   	   	goalTime = Time.time + 0.1f;
   	} 
   	else if (Input.GetKey ("right") && Time.time > goalTime) {
 	  	lastKey = "right";
-  		float b = transform.position.x + 1;
   		var c = transform.position;
-  		c.x = b;
+  		c.x += 1;
 		transform.position = c;
   	   	goalTime = Time.time + 0.1f;
   	} 
